@@ -893,8 +893,8 @@ namespace OpenNiCool {
 		private void tag1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			LinkLabel tmp = (LinkLabel)sender;
 			debg.textBox2.Text += tmp.Text;
-			tagWord.Text = tmp.Text;
-			search_tag(tmp.Text);
+			tagWord.Text = Regex.Replace(tmp.Text, "^\\[ (.*) \\]$", "$1");
+			parse_tag(search_tag(tagWord.Text));
 		}
 
 
@@ -912,11 +912,15 @@ namespace OpenNiCool {
 		}
 
 		private void 終了QToolStripMenuItem_Click(object sender, EventArgs e) {
-
+			Close();
 		}
 
 		private void axWebBrowser2_Enter(object sender, EventArgs e) {
 
+		}
+
+		private void axWebBrowser2_DownloadBegin(object sender, EventArgs e) {
+			((mshtml.HTMLDocumentEvents2_Event)axWebBrowser2.Document).onclick += new mshtml.HTMLDocumentEvents2_onclickEventHandler(ent_onclick);
 		}
 
 		private void pictureBox1_Click(object sender, EventArgs e) {
