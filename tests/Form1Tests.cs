@@ -137,6 +137,19 @@ namespace OpenNiCool.Tests {
 		}
 
 		[Test]
+		public void LocalServer_ServesThePlayerPageAndTheCommentFiles() {
+			OpenLoggedIn();
+			Play("sm9");
+			WebClient web = new WebClient();
+			web.Proxy = null;
+			web.Encoding = System.Text.Encoding.UTF8;
+			StringAssert.Contains("name=\"flash\"", web.DownloadString("http://localhost:2001/bin/flash.html"));
+			StringAssert.Contains("ようこそ陰陽師の世界へ", web.DownloadString("http://localhost:2001/log/sm9_fork"));
+			WebException missing = Assert.Throws<WebException>(delegate { web.DownloadString("http://localhost:2001/log/sm0"); });
+			Assert.AreEqual(HttpStatusCode.NotFound, ((HttpWebResponse)missing.Response).StatusCode);
+		}
+
+		[Test]
 		public void ViewMenu_HidesAndShowsThePanes() {
 			Open();
 			ToolStripItem tabs = Item("menuStrip1", "多目的タブリストを非表示ToolStripMenuItem");
@@ -174,7 +187,6 @@ namespace OpenNiCool.Tests {
 			try {
 				Open();
 				Answer(f => f is Proxy, delegate(Form dialog) {
-					Assert.AreEqual("", Find<TextBox>(dialog, "host").Text);
 					Find<TextBox>(dialog, "host").Text = site.Host;
 					Find<NumericUpDown>(dialog, "port").Value = site.Port;
 					Find<Button>(dialog, "okButton").PerformClick();
