@@ -445,7 +445,7 @@ namespace OpenNiCool {
 
 					mshtml.IHTMLDocument2 doc = (mshtml.IHTMLDocument2)axWebBrowser2.Document;
 					doc.designMode = "On";
-					doc.write(ThumbInfo.description.Replace("<br>", "\n"));
+					doc.write(Regex.Replace(ThumbInfo.description.Replace("<br>", "\n").Replace("<", "&lt;").Replace(">", "&gt;"), "&lt;a href=\"(https?://[^\"]*)\".*?&gt;(.*?)&lt;/a&gt;", "<a href=\"$1\">$2</a>"));	//リンクのほかは文字として書く
 					doc.close();
 					doc.designMode = "Off";
 
@@ -577,7 +577,7 @@ namespace OpenNiCool {
 				root = root.NextSibling;
 				thumb_info.title = root.FirstChild.Value;
 				root = root.NextSibling;
-				thumb_info.description = root.FirstChild.Value;
+				thumb_info.description = root.InnerText;
 				root = root.NextSibling;
 				thumb_info.thumbnail_url = root.FirstChild.Value;
 				root = root.NextSibling;
@@ -591,7 +591,7 @@ namespace OpenNiCool {
 				root = root.NextSibling;
 				thumb_info.mylist_counter = root.FirstChild.Value;
 				root = root.NextSibling;
-				thumb_info.last_res_body = root.FirstChild.Value;
+				thumb_info.last_res_body = root.InnerText;
 				root = root.NextSibling;
 				thumb_info.watch_url = root.FirstChild.Value;
 				root = root.NextSibling;
@@ -756,7 +756,7 @@ namespace OpenNiCool {
 		private void urltBox_KeyPress(object sender, KeyPressEventArgs e) {
 			if(e.KeyChar == '\r') {
 				if(urltBox.Text != "") {
-					PlayMovie(urltBox.Text.Substring(30));
+					PlayMovie(urltBox.Text.Substring(urltBox.Text.LastIndexOf('/') + 1));
 				}
 			}
 		}
@@ -880,7 +880,7 @@ namespace OpenNiCool {
 
 		private void treeView2_AfterSelect(object sender, TreeViewEventArgs e) {
 			urltBox.Text = favorite.getFavorite(e.Node.Text);
-			PlayMovie(urltBox.Text.Substring(30));
+			PlayMovie(urltBox.Text.Substring(urltBox.Text.LastIndexOf('/') + 1));
 		}
 
 		private void favoriteDelete_Click(object sender, EventArgs e) {

@@ -34,7 +34,8 @@ namespace OpenNiCool {
 				while ((n = stream.Read(buffer, 0, buffer.Length)) > 0) {
 					file.Write(buffer, 0, n);
 					received += n;
-					backgroundWorker1.ReportProgress((int)(received * 100 / response.ContentLength));
+					if (response.ContentLength > 0)	//長さが分からない(chunked)ときは進み具合を出さない
+						backgroundWorker1.ReportProgress((int)(received * 100 / response.ContentLength));
 				}
 			}
 		}

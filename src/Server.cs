@@ -28,7 +28,7 @@ namespace OpenNiCool {
 				string status = "200 OK";
 				string type = "application/octet-stream";
 				byte[] body;
-				if (File.Exists(path)) {
+				if (File.Exists(path) && Path.GetFullPath(path).StartsWith(Path.GetFullPath(".") + Path.DirectorySeparatorChar, StringComparison.Ordinal)) {
 					body = File.ReadAllBytes(path);
 					if (path.EndsWith(".html"))
 						type = "text/html; charset=utf-8";

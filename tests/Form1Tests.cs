@@ -287,14 +287,21 @@ namespace OpenNiCool.Tests {
 			Assert.AreEqual(250, Column("listView2", 0).Length);
 			Play("sm12");	//10分50秒: 1000件
 			Assert.AreEqual(1000, Column("listView2", 0).Length);
+			Play("sm32");	//説明文も最後のコメントも空
+			StringAssert.StartsWith("sm32: ", form.Text);
+			Assert.AreEqual(0, Column("listView2", 0).Length);
 		}
 
 		[Test]
-		public void UnknownId_ShowsTheErrorWithoutCrash() {
+		public void UrlBox_PlaysAShortAddress_UnknownIdShowsTheError() {
 			OpenLoggedIn();
 			Play("sm99999");
 			StringAssert.Contains("Exception", Status("log"));
 			Assert.AreEqual("OpenNiCool", form.Text);
+			TextBox url = Find<TextBox>(form, "urltBox");
+			url.Text = "sm9";
+			Raise(url, "OnKeyPress", new KeyPressEventArgs('\r'));
+			StringAssert.StartsWith("sm9: ", form.Text);
 		}
 
 		[Test]
@@ -309,6 +316,7 @@ namespace OpenNiCool.Tests {
 			Assert.AreEqual("VOCALOID", Find<LinkLabel>(form, "tag2").Text);
 			Assert.AreEqual(150, Column("listView2", 0).Length);
 			StringAssert.Contains("前の動画 sm9", description.Text);
+			StringAssert.Contains("<Full ver.>", description.Text);	//説明文のマークアップは文字として出る
 		}
 
 		[Test]
