@@ -209,8 +209,7 @@ namespace OpenNiCool {
 				CookieCollection cookies = cc.GetCookies(new Uri("https://secure.nicovideo.jp/secure/login?site=niconico"));
 
 				for (int i = 0; i < cookies.Count; i++) {
-					var when = "sat, 21-Apr-2038 23:59:59";
-					HTTP_PERSE.InternetSetCookie("http://nicovideo.jp/", null, cookies[i].Name + "=" + cookies[i].Value + ";Expires=" + when);
+					HTTP_PERSE.InternetSetCookie("http://nicovideo.jp/", null, cookies[i].Name + "=" + cookies[i].Value + ";Expires=sat, 21-Apr-2038 23:59:59");
 				}
 
 				axWebBrowser2.Navigate("http://localhost:2001/empty.html");
@@ -404,22 +403,19 @@ namespace OpenNiCool {
 					CookieCollection cookies1 = http_perse.cc.GetCookies(new Uri(urltBox.Text));
 
 					for (int i = 0; i < cookies1.Count; i++) {
-						var when = "sat, 21-Apr-2038 23:59:59";
-						HTTP_PERSE.InternetSetCookie("http://nicovideo.jp/", null, cookies1[i].Name + "=" + cookies1[i].Value + ";Expires=" + when);
+						HTTP_PERSE.InternetSetCookie("http://nicovideo.jp/", null, cookies1[i].Name + "=" + cookies1[i].Value + ";Expires=sat, 21-Apr-2038 23:59:59");
 					}
 
 					CookieCollection cookies2 = http_perse.cc.GetCookies(new Uri("http://res.nicovideo.jp"));
 
 					for (int i = 0; i < cookies2.Count; i++) {
-						var when = "sat, 21-Apr-2038 23:59:59";
-						HTTP_PERSE.InternetSetCookie("http://nicovideo.jp/", null, cookies2[i].Name + "=" + cookies2[i].Value + ";Expires=" + when);
+						HTTP_PERSE.InternetSetCookie("http://nicovideo.jp/", null, cookies2[i].Name + "=" + cookies2[i].Value + ";Expires=sat, 21-Apr-2038 23:59:59");
 					}
 
 					CookieCollection cookies3 = http_perse.cc.GetCookies(new Uri("http://www.nicovideo.jp"));
 
 					for (int i = 0; i < cookies3.Count; i++) {
-						var when = "sat, 21-Apr-2038 23:59:59";
-						HTTP_PERSE.InternetSetCookie("http://nicovideo.jp/", null, cookies3[i].Name + "=" + cookies3[i].Value + ";Expires=" + when);
+						HTTP_PERSE.InternetSetCookie("http://nicovideo.jp/", null, cookies3[i].Name + "=" + cookies3[i].Value + ";Expires=sat, 21-Apr-2038 23:59:59");
 					}
 				
 					
@@ -483,8 +479,7 @@ namespace OpenNiCool {
 					if (int.Parse(sec4) < 10)
 						sec4 = "0" + sec4;
 					item.SubItems.Add(min + ":" + sec2 + ":" + sec3 + "." + sec4);
-					DateTime dt = new DateTime();
-					dt = UNIXTIME_TO_DATETIME(int.Parse(ChildNode.Attributes["date"].Value));
+					DateTime dt = UNIXTIME_TO_DATETIME(int.Parse(ChildNode.Attributes["date"].Value));
 					item.SubItems.Add(dt.ToLongTimeString() + " " + dt.ToShortDateString());
 					item.SubItems.Add(ChildNode.Attributes["no"].Value);
 					item.SubItems.Add(ChildNode.Attributes["user_id"].Value);
@@ -509,8 +504,7 @@ namespace OpenNiCool {
 					if (int.Parse(sec4) < 10)
 						sec4 = "0" + sec4;
 					item.SubItems.Add(min + ":" + sec2 + ":" + sec3 + "." + sec4);
-					DateTime dt = new DateTime();
-					dt = UNIXTIME_TO_DATETIME(int.Parse(ChildNode.Attributes["date"].Value));
+					DateTime dt = UNIXTIME_TO_DATETIME(int.Parse(ChildNode.Attributes["date"].Value));
 					item.SubItems.Add(dt.ToLongTimeString() + " " + dt.ToShortDateString());
 					item.SubItems.Add(ChildNode.Attributes["no"].Value);
 				}
@@ -795,7 +789,7 @@ namespace OpenNiCool {
 			while(true) {
 				TcpClient client = server.listener.AcceptTcpClient();
 				Thread thread = new Thread(new ParameterizedThreadStart(server.tuu));
-				thread.Start((object)client);
+				thread.Start(client);
 			}
 		}
 
@@ -859,7 +853,6 @@ namespace OpenNiCool {
 
 				string[] flv_info = get_flv_info(sm_number);
 				string flv_url = flv_info[0];
-				string thread = flv_info[1];
 
 				Progress Pr = new Progress();
 				Pr.http_perse = this.http_perse;

@@ -20,8 +20,7 @@ namespace OpenNiCool {
 			using (NetworkStream stream = client.GetStream()) {
 				StreamReader reader = new StreamReader(stream);
 				string[] request = reader.ReadLine().Split(' ');
-				string line;
-				while (!string.IsNullOrEmpty(line = reader.ReadLine())) {
+				while (!string.IsNullOrEmpty(reader.ReadLine())) {
 				}
 
 				string path = Uri.UnescapeDataString(request[1].Split('?')[0]).TrimStart('/');
