@@ -242,11 +242,11 @@ namespace OpenNiCool {
 
 		//単語検索
 		public void search_word(String word_name) {
-			String Search_word;
+			String page;
 			if(cc.Count > 0) {
-				Search_word = http_perse.send_get("http://www.nicovideo.jp/search/"+ word_name, "?page=" + pageNum.Value.ToString() + sort_t[sort_type.SelectedIndex], log, "");
+				page = http_perse.send_get("http://www.nicovideo.jp/search/"+ word_name, "?page=" + pageNum.Value.ToString() + sort_t[sort_type.SelectedIndex], log, "");
 
-				parse_tag(Search_word);
+				parse_tag(page);
 			}
 		}
 
@@ -468,17 +468,17 @@ namespace OpenNiCool {
 				if (ChildNode.Name == "chat") {
 					ListViewItem item = listView2.Items.Add(ChildNode.InnerText);
 					double sec = double.Parse(ChildNode.Attributes["vpos"].Value) / 100.0;
-					string min = "" + (int)sec / 60 / 60;
-					string sec2 = "" + ((int)sec / 60 - int.Parse(min) * 60);
-					if (int.Parse(sec2) < 10)
-						sec2 = "0" + sec2;
-					string sec3 = "" + (int)sec % 60;
-					if (int.Parse(sec3) < 10)
-						sec3 = "0" + sec3;
-					string sec4 = "" + (int)Math.Round((sec % 1) * 100, 0);
-					if (int.Parse(sec4) < 10)
-						sec4 = "0" + sec4;
-					item.SubItems.Add(min + ":" + sec2 + ":" + sec3 + "." + sec4);
+					string hour = "" + (int)sec / 60 / 60;
+					string minute = "" + ((int)sec / 60 - int.Parse(hour) * 60);
+					if (int.Parse(minute) < 10)
+						minute = "0" + minute;
+					string second = "" + (int)sec % 60;
+					if (int.Parse(second) < 10)
+						second = "0" + second;
+					string centisecond = "" + (int)Math.Round((sec % 1) * 100, 0);
+					if (int.Parse(centisecond) < 10)
+						centisecond = "0" + centisecond;
+					item.SubItems.Add(hour + ":" + minute + ":" + second + "." + centisecond);
 					DateTime dt = UNIXTIME_TO_DATETIME(int.Parse(ChildNode.Attributes["date"].Value));
 					item.SubItems.Add(dt.ToLongTimeString() + " " + dt.ToShortDateString());
 					item.SubItems.Add(ChildNode.Attributes["no"].Value);
@@ -493,17 +493,17 @@ namespace OpenNiCool {
 				if (ChildNode.Name == "chat") {
 					ListViewItem item = listView3.Items.Add(ChildNode.InnerText);
 					double sec = double.Parse(ChildNode.Attributes["vpos"].Value) / 100.0;
-					string min = "" + (int)sec / 60 / 60;
-					string sec2 = "" + ((int)sec / 60 - int.Parse(min) * 60);
-					if (int.Parse(sec2) < 10)
-						sec2 = "0" + sec2;
-					string sec3 = "" + (int)sec % 60;
-					if (int.Parse(sec3) < 10)
-						sec3 = "0" + sec3;
-					string sec4 = "" + (int)Math.Round((sec % 1) * 100, 0);
-					if (int.Parse(sec4) < 10)
-						sec4 = "0" + sec4;
-					item.SubItems.Add(min + ":" + sec2 + ":" + sec3 + "." + sec4);
+					string hour = "" + (int)sec / 60 / 60;
+					string minute = "" + ((int)sec / 60 - int.Parse(hour) * 60);
+					if (int.Parse(minute) < 10)
+						minute = "0" + minute;
+					string second = "" + (int)sec % 60;
+					if (int.Parse(second) < 10)
+						second = "0" + second;
+					string centisecond = "" + (int)Math.Round((sec % 1) * 100, 0);
+					if (int.Parse(centisecond) < 10)
+						centisecond = "0" + centisecond;
+					item.SubItems.Add(hour + ":" + minute + ":" + second + "." + centisecond);
 					DateTime dt = UNIXTIME_TO_DATETIME(int.Parse(ChildNode.Attributes["date"].Value));
 					item.SubItems.Add(dt.ToLongTimeString() + " " + dt.ToShortDateString());
 					item.SubItems.Add(ChildNode.Attributes["no"].Value);
@@ -884,9 +884,9 @@ namespace OpenNiCool {
 
 		//タグクリック
 		private void tag1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-			LinkLabel tmp = (LinkLabel)sender;
-			debg.textBox2.Text += tmp.Text;
-			tagWord.Text = Regex.Replace(tmp.Text, "^\\[ (.*) \\]$", "$1");
+			LinkLabel link = (LinkLabel)sender;
+			debg.textBox2.Text += link.Text;
+			tagWord.Text = Regex.Replace(link.Text, "^\\[ (.*) \\]$", "$1");
 			parse_tag(search_tag(tagWord.Text));
 		}
 
