@@ -788,7 +788,7 @@ namespace OpenNiCool {
 
 			while(true) {
 				TcpClient client = server.listener.AcceptTcpClient();
-				Thread thread = new Thread(new ParameterizedThreadStart(server.tuu));
+				Thread thread = new Thread(new ParameterizedThreadStart(server.serve_client));
 				thread.Start(client);
 			}
 		}

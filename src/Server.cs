@@ -15,7 +15,7 @@ namespace OpenNiCool {
 		}
 
 		//GET を一つ読み、作業フォルダのファイルを返して閉じる
-		public void tuu(object obj) {
+		public void serve_client(object obj) {
 			using (TcpClient client = (TcpClient)obj)
 			using (NetworkStream stream = client.GetStream()) {
 				StreamReader reader = new StreamReader(stream);
