@@ -55,7 +55,7 @@ namespace OpenNiCool {
 			this.columnHeader8 = new System.Windows.Forms.ColumnHeader();
 			this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.saveFlv = new System.Windows.Forms.ToolStripMenuItem();
-			this.エコノミーで保存ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.お気に入りに追加ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.splitContainer4 = new System.Windows.Forms.SplitContainer();
 			this.button1 = new System.Windows.Forms.Button();
 			this.tag10 = new System.Windows.Forms.LinkLabel();
@@ -438,7 +438,7 @@ namespace OpenNiCool {
 			// 
 			this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.saveFlv,
-            this.エコノミーで保存ToolStripMenuItem});
+            this.お気に入りに追加ToolStripMenuItem});
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
 			this.contextMenuStrip1.Size = new System.Drawing.Size(192, 48);
 			this.contextMenuStrip1.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1_Opening);
@@ -450,12 +450,12 @@ namespace OpenNiCool {
 			this.saveFlv.Text = "ファイル名を指定して保存";
 			this.saveFlv.Click += new System.EventHandler(this.saveFlv_Click);
 			// 
-			// エコノミーで保存ToolStripMenuItem
+			// お気に入りに追加ToolStripMenuItem
 			// 
-			this.エコノミーで保存ToolStripMenuItem.Name = "エコノミーで保存ToolStripMenuItem";
-			this.エコノミーで保存ToolStripMenuItem.Size = new System.Drawing.Size(191, 22);
-			this.エコノミーで保存ToolStripMenuItem.Text = "お気に入りに追加";
-			this.エコノミーで保存ToolStripMenuItem.Click += new System.EventHandler(this.favorite_button_Click);
+			this.お気に入りに追加ToolStripMenuItem.Name = "お気に入りに追加ToolStripMenuItem";
+			this.お気に入りに追加ToolStripMenuItem.Size = new System.Drawing.Size(191, 22);
+			this.お気に入りに追加ToolStripMenuItem.Text = "お気に入りに追加";
+			this.お気に入りに追加ToolStripMenuItem.Click += new System.EventHandler(this.favorite_button_Click);
 			// 
 			// splitContainer4
 			// 
@@ -1066,7 +1066,7 @@ namespace OpenNiCool {
 		private System.Windows.Forms.ColumnHeader columnHeader5;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
 		private System.Windows.Forms.ToolStripMenuItem saveFlv;
-		private System.Windows.Forms.ToolStripMenuItem エコノミーで保存ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem お気に入りに追加ToolStripMenuItem;
 		private System.Windows.Forms.SaveFileDialog saveFileDialog1;
 		private System.Windows.Forms.ToolStripMenuItem showProxyConf;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
